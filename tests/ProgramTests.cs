@@ -54,7 +54,7 @@ namespace Tests
                     .GroupBy(n => Math.Floor(decimal.Parse(n)))
                     .Where(band => band.Key < 10)
                     .OrderBy(band => band.Key)
-                    .Select(band => band.OrderBy(n => decimal.Parse(n)).Last())
+                    .Select(band => band.MaxBy(n => decimal.Parse(n)))
                     .ToArray();
                 Assert.Equal(expected, lines.Skip(i).Take(expected.Length));
                 i += expected.Length;
