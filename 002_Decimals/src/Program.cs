@@ -63,7 +63,7 @@ namespace Decimals
                 {
                         // Max throws on an empty band, and the empty catch skips that band, so
                         // only bands that got a number are printed.
-                        finalDecimalsB[z] = (decimal)(arrOfDecimals.Where(x => Math.Floor(x) == z)).Max();
+                        finalDecimalsB[z] = arrOfDecimals.Where(x => Math.Floor(x) == z).Max();
                         if (finalDecimalsB[z] != -1)
                         {
                             Console.WriteLine(finalDecimalsB[z]);
